@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 
-using Milevio.MI.Dict.WSMIDict.DSDict;
+using static Milevio.MI.Dict.WSMIDict.DSDict;
 using Milevio.Dialog;
 using Milevio.DevExpressEx;
 using Milevio.MI.Dict.Forms;
