@@ -237,6 +237,7 @@ namespace Milevio.MI.Dict.Forms
             this.gvSubject.OptionsView.ShowGroupPanel = false;
             this.gvSubject.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colkmdm, DevExpress.Data.ColumnSortOrder.Ascending)});
+            this.gvSubject.BeforeLeaveRow += new DevExpress.XtraGrid.Views.Base.RowAllowEventHandler(this.gvSubject_BeforeLeaveRow);
             this.gvSubject.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvSubject_CellValueChanged);
             this.gvSubject.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvSubject_CellValueChanging);
             this.gvSubject.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gvSubject_CustomDrawCell);

@@ -644,6 +644,16 @@ namespace Milevio.MI.Dict.Forms
             GetSelectedSubjectString();
         }
 
+        /// <summary>
+        /// 离开行前检查诊疗科目备注
+        /// </summary>
+        /// <param name="sender">事件源</param>
+        /// <param name="e">行操作许可参数</param>
+        private void gvSubject_BeforeLeaveRow(object sender, RowAllowEventArgs e)
+        {
+            ValidateNote(e);
+        }
+
         private void FormSelectZLSubject_Load(object sender, EventArgs e)
         {
             MKImeControler.SetIme(this);
