@@ -79,6 +79,7 @@ namespace WSMIDictServer
                         mWriter.WriteStartElement("soap", "Fault", SoapNamespace);
                         mWriter.WriteElementString("faultcode", "soap:Client");
                         mWriter.WriteElementString("faultstring", e.Message);
+                        mWriter.WriteElementString("detail", "");
                         mWriter.WriteEndElement();
                     }
                     mWriter.WriteEndElement();
