@@ -21,7 +21,7 @@ namespace Milevio.MI.Dict.Tests
         public void ShowSelectShowsMarksAndTheSubjectsOfTheFocusedFirstLevel()
         {
             DialogSession d = new DialogSession("03", "03.01", "05", "05.01", "05.02");
-            string[] mFor01 = null, mFor03 = null;
+            string[] mFor01 = null, mFor03 = null, mFor05 = null;
             DataGridViewCellStyle mDeposed = null;
             d.Show(() =>
             {
@@ -29,10 +29,14 @@ namespace Milevio.MI.Dict.Tests
                 DialogSession.Click(d.Left, "03", "Dic_Code");
                 mFor03 = DialogSession.Codes(d.Right);
                 mDeposed = d.Right.Rows[5].DefaultCellStyle;
+                DialogSession.Click(d.Right, "03.01", "Dic_Code");
+                DialogSession.Click(d.Left, "05", "Dic_Code");
+                mFor05 = DialogSession.Codes(d.Right);
             }, () => d.Form.ShowSelect(d.Dict.tDictFirstZLSubject, d.Dict.tDictMedicalSub, "", "", "", false));
 
             Assert.Equal(new[] { "01" }, mFor01);
             Assert.Equal(new[] { "03", "03.01", "03.02", "03.03", "03.04", "03.08" }, mFor03);
+            Assert.Equal(new[] { "05", "05.01", "05.02" }, mFor05);
             Assert.Equal(new object[] { 0, 0, 1, 0, 2, 0, 0, 0 }, d.Dict.tDictFirstZLSubject.Rows.Cast<DataRow>().Select(r => r["Status"]));
             Assert.Equal(Color.Red, mDeposed.ForeColor);
             Assert.True(mDeposed.Font.Bold);
@@ -172,16 +176,18 @@ namespace Milevio.MI.Dict.Tests
             DialogSession d = new DialogSession("03", "03.01", "14", "14.01", "14.01.01");
             d.Subject(code).Note = note;
             d.Dict.AcceptChanges();
-            string mFocused = null;
+            string mFocused = null, mSelected = null;
             d.Show(() =>
             {
                 DialogSession.Click(d.Left, code.Substring(0, 2), "Dic_Code");
                 DialogSession.Click(d.Right, code, "Dic_Code");
                 DialogSession.Click(d.Right, code.Substring(0, 2), "Dic_Code");
                 mFocused = (string)d.Field<GridView>("gvSubject").GetFocusedDataRow()["Dic_Code"];
+                mSelected = DialogSession.Codes(d.Right)[d.Right.SelectedRows.Cast<DataGridViewRow>().Single().Index];
             });
 
             Assert.Equal(code, mFocused);
+            Assert.Equal(code, mSelected);
             Assert.Equal("", d.Subject(code).Note);
             Assert.Equal(1, d.Messages);
         }
