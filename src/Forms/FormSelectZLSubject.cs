@@ -207,9 +207,8 @@ namespace Milevio.MI.Dict.Forms
                     string mCode = mDtSubject.Dic_Code.ToString();
                     string mTempCode = mCode.Replace(".", "");
                     int mLength = mCode.Length - mTempCode.Length;
-                    // Unlike the summary builder, this tests for "14" anywhere in the code, not
-                    // only as the prefix. More than one dot means third level or deeper.
-                    if (mCode.Contains("14") && mLength > 1 && mNote != string.Empty)
+                    // More than one dot means third level or deeper.
+                    if (mCode.StartsWith("14") && mLength > 1 && mNote != string.Empty)
                     {
                         MKDialogs.MsgInformation("医学美容科三级及三级以上科目不允许添加备注！");
                         mDtSubject.Note = string.Empty;
@@ -375,13 +374,11 @@ namespace Milevio.MI.Dict.Forms
             //去除开头加入的"  /"分隔符
             if (meSelectedSbject.Text.Length >= 3)
             {
-                // A string shorter than three characters gets no suffix, so an empty selection
-                // stays empty.
-                meSelectedSbject.Text = meSelectedSbject.Text.Substring(3) + "******";
+                meSelectedSbject.Text = meSelectedSbject.Text.Substring(3);
             }
             if (_selectSubjectCode.Length >= 3)
             {
-                _selectSubjectCode = _selectSubjectCode.Substring(3) + "******";
+                _selectSubjectCode = _selectSubjectCode.Substring(3);
             }
         }
 
@@ -501,9 +498,8 @@ namespace Milevio.MI.Dict.Forms
             // The caller's table is edited in place. OK keeps the changes, and Cancel rolls them
             // back with RejectChanges.
             _dtSubject = aDtSubject;
-            // Every row change in the subject table refreshes the tri-state mark of the selected
-            // top-level row. Each call to ShowSelect adds another subscription to the table that
-            // was passed in.
+            // While the dialog is open, every row change in the subject table refreshes the
+            // tri-state mark of the selected top-level row.
             _dtSubject.RowChanged += new System.Data.DataRowChangeEventHandler(Subject_OnRowChanged);  //数据变化更新相应控件
 
             //对一级科目选择状态进行处理
@@ -556,7 +552,9 @@ namespace Milevio.MI.Dict.Forms
                 btnOK.Visible = false;
             }
 
-            return (base.ShowDialog());
+            DialogResult mResult = base.ShowDialog();
+            _dtSubject.RowChanged -= new System.Data.DataRowChangeEventHandler(Subject_OnRowChanged);
+            return (mResult);
         }
 
         /// <summary>
@@ -718,8 +716,8 @@ namespace Milevio.MI.Dict.Forms
                     string mTempCode = mCode.Replace(".", "");
                     int mLength = mCode.Length - mTempCode.Length;
                     // A note can be entered only on a selected subject outside a sole-proprietor
-                    // unit, and not on codes containing "14" that have more than one dot.
-                    if (((mCode.Contains("14") && mLength > 1) || mDtSubject.XuanZe.ToString() == "0" || _unitType == 1))
+                    // unit, and not on category-14 codes that have more than one dot.
+                    if (((mCode.StartsWith("14") && mLength > 1) || mDtSubject.XuanZe.ToString() == "0" || _unitType == 1))
                     {
                         riteNote.ReadOnly = true;
                     }

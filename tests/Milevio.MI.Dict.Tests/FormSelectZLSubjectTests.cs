@@ -59,7 +59,7 @@ namespace Milevio.MI.Dict.Tests
         public void ConstructorWithTablesThenShowDialogOpensTheDialog()
         {
             DialogSession d = new DialogSession("03", "03.01");
-            d.Form = new FormSelectZLSubject(d.Dict.tDictFirstZLSubject, d.Dict.tDictMedicalSub, "内科;呼吸内科专业******", "03;03.01******", "项目");
+            d.Form = new FormSelectZLSubject(d.Dict.tDictFirstZLSubject, d.Dict.tDictMedicalSub, "内科;呼吸内科专业", "03;03.01", "项目");
             string[] mShown = null;
             string mName = null;
             d.Show(() =>
@@ -70,8 +70,8 @@ namespace Milevio.MI.Dict.Tests
             }, () => d.Form.ShowDialog());
 
             Assert.Equal(new[] { "01" }, mShown);
-            Assert.Equal("内科;呼吸内科专业******", mName);
-            Assert.Equal("内科;呼吸内科专业;消化内科专业******", d.Form.SelectedSubjectName);
+            Assert.Equal("内科;呼吸内科专业", mName);
+            Assert.Equal("内科;呼吸内科专业;消化内科专业", d.Form.SelectedSubjectName);
             Assert.Equal("项目", d.Form.Sepcialties);
         }
 
@@ -120,8 +120,8 @@ namespace Milevio.MI.Dict.Tests
                 d.Tick("03");
             });
 
-            Assert.Equal("内科;呼吸内科专业(门诊)  /妇产科;妇科专业******", mName);
-            Assert.Equal("03;03.01(门诊)  /05;05.01******", mCode);
+            Assert.Equal("内科;呼吸内科专业(门诊)  /妇产科;妇科专业", mName);
+            Assert.Equal("03;03.01(门诊)  /05;05.01", mCode);
             Assert.Equal("", d.Form.SelectedSubjectName);
             Assert.Equal("", d.Form.SelectedSubjectCode);
         }
@@ -137,8 +137,8 @@ namespace Milevio.MI.Dict.Tests
                 d.Tick("14.01.02");
             });
 
-            Assert.Equal("医疗美容科;美容外科(眼部美容;鼻部美容;激光)******", d.Form.SelectedSubjectName);
-            Assert.Equal("14;14.01(14.01.01;14.01.02;激光)******", d.Form.SelectedSubjectCode);
+            Assert.Equal("医疗美容科;美容外科(眼部美容;鼻部美容;激光)", d.Form.SelectedSubjectName);
+            Assert.Equal("14;14.01(14.01.01;14.01.02;激光)", d.Form.SelectedSubjectCode);
         }
 
         [Fact]
