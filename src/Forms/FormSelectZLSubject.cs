@@ -96,9 +96,6 @@ namespace Milevio.MI.Dict.Forms
         {
             InitializeComponent();
 
-            // This empty table is replaced two lines below by the caller's table.
-            _dtSubject = new tDictMedicalSubDataTable();
-
             gcFirstSubjct.DataSource = aDtFirstSubject;
             gcSubject.DataSource = aDtSubject;
 
