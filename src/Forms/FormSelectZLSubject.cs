@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using static Milevio.MI.Dict.WSMIDict.DSDict;
 using Milevio.Dialog;
 using Milevio.DevExpressEx;
-using Milevio.MI.Dict.Forms;
 using Milevio.SysUnits;
 
 namespace Milevio.MI.Dict.Forms
